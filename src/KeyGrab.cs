@@ -236,7 +236,7 @@ namespace HQKeywordsGrabber {
       private bool isurl(string url) {
          // Any token with a dotted word pair, such as "e.g" or "1.5", also matches, so decimals
          // and abbreviations end up in the exclusion list.
-         Regex r = new Regex("([\\w-]+\\.)+[\\\\w-]+(/[\\w- ./?%&=]*)?");
+         Regex r = new Regex("([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
          if(r.IsMatch(url) || url.IndexOf("http://") != -1 || url.IndexOf("www.") != -1) {
             return true;
          }
@@ -297,14 +297,13 @@ namespace HQKeywordsGrabber {
                if(iabove(sentence) > 3) {
                   String firstword = sentence;
                   // Convert source string back to original text.
-                  i = 0;
-                  foreach(string s in sumx) {
-                     // The index-to-text mapping depends on sumx keeping the same order as the
-                     // replacement loop above.
+                  // The index-to-text mapping depends on sumx keeping the same order as the
+                  // replacement loop above. Highest index first, so that restoring "tmpword1"
+                  // does not cut into "tmpword10".
+                  for(i = sumx.Count - 1; i >= 0; i--) {
                      if(sentence.IndexOf(exclpr + i.ToString()) != -1) {
-                        firstword = firstword.Replace(exclpr + i.ToString(), s);
+                        firstword = firstword.Replace(exclpr + i.ToString(), sumx[i].ToString());
                      }
-                     i++;
                   }
                   firstword = firstword.Trim();
                   temint = countmatches(firstword, kwords, out partialMatchCount);
