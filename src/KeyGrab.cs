@@ -17,8 +17,8 @@ namespace HQKeywordsGrabber {
       // in a summary.
       private int _mskm = 2;
       /// <summary>
-      /// Floor for the partial-match requirement when the retry loop in lk relaxes it; the loop
-      /// only runs while the requirement is above 4.
+      /// Floor for the partial-match requirement when the retry loop in lk relaxes it; it is
+      /// not lowered below 4.
       /// </summary>
       private int _mspkm = 4;
       /// <summary>
@@ -211,7 +211,7 @@ namespace HQKeywordsGrabber {
                int tmpmspkm = partKeywordsRequired;
                // Try most keywords matches and relax on partial matches. If that does not
                // do it, relax on both. 
-               while(returnedsc < mss && (tmpmskm > mskm && tmpmspkm > mspkm)) {
+               while(returnedsc < mss && (tmpmskm > mskm || tmpmspkm > mspkm)) {
                   if(tmpmspkm > mspkm) {
                      tmpmspkm--;
                   }
