@@ -17,12 +17,12 @@ namespace HQKeywordsGrabber {
       // in a summary.
       private int _mskm = 2;
       /// <summary>
-      /// Floor for the partial-match requirement when the retry loop in lk relaxes it; it is
-      /// not lowered below 4.
+      /// Floor for the partial-match requirement when the retry loop in GrabKeywords relaxes
+      /// it; it is not lowered below 4.
       /// </summary>
       private int _mspkm = 4;
       /// <summary>
-      /// Minimum number of summary sentences wanted before lk retries with lower keyword
+      /// Minimum number of summary sentences wanted before GrabKeywords retries with lower keyword
       /// requirements.
       /// </summary>
       private int _mss = 1;
@@ -84,13 +84,13 @@ namespace HQKeywordsGrabber {
       }
       public string LookupKeywords(string input, int limit, int summaryKeywordsRequired, 
          int partKeywordsRequired) {
-         return lk(input, limit, summaryKeywordsRequired, partKeywordsRequired);
+         return GrabKeywords(input, limit, summaryKeywordsRequired, partKeywordsRequired);
       }
       /// <summary>
       /// Builds the n-gram tables, picks up to five top entries per table as summary keywords,
       /// builds a summary and falls back to lower requirements when too few sentences qualify.
       /// </summary>
-      private string lk(string input, int limit, int summaryKeywordsRequired, int
+      private string GrabKeywords(string input, int limit, int summaryKeywordsRequired, int
          partKeywordsRequired) {
          sumx.Clear();
          DataTable[] results ={ new DataTable("words"), new DataTable("bigrams"), new DataTable
@@ -131,7 +131,7 @@ namespace HQKeywordsGrabber {
          }
          // Stopwords are compared case-sensitively against lowercased tokens, so the capitalised
          // entries "I" and "Ms" never match.
-         ArrayList stopWords = lsw();
+         ArrayList stopWords = LoadStopWords();
          int mainCnt = -1;
          string bigword = string.Empty;
          string trigword = string.Empty;
@@ -145,7 +145,7 @@ namespace HQKeywordsGrabber {
             // unigram store
             if(isword(word, stopWords)) {
                // The word itself also counts even when no bigram follows.
-               cdr(results[0], word);
+               IncrementCount(results[0], word);
                // Combine the word with next two words to see if we have a bigram
                // and a trigram. Then look the -gram up in the ngram storage.
                // This allows us to look at all the pieces of a gram separately, as 
@@ -159,13 +159,13 @@ namespace HQKeywordsGrabber {
                // is only counted when the adjacent tokens are themselves accepted words.
                if(isword(str2, stopWords)) {
                   bigword += " " + str2;
-                  cdr(results[1], bigword.Trim());
+                  IncrementCount(results[1], bigword.Trim());
                   bigword = string.Empty;
                   trigword += " " + str2;
                   str3 = tokens[mainCnt + 2];
                   if(isword(str3, stopWords)) {
                      trigword += " " + str3;
-                     cdr(results[2], trigword.Trim());
+                     IncrementCount(results[2], trigword.Trim());
                      trigword = string.Empty;
                   }
                } else {
@@ -201,7 +201,7 @@ namespace HQKeywordsGrabber {
          // Do the keyword lookup. If the level of abstraction produces less than the 
          // expected number of sentences in the summary (set in mss),
          // the algorithm is re-run with lower keyword requirements.
-         string snippet = xsum(input, summarywords, summaryKeywordsRequired, 
+         string snippet = ExtractSummary(input, summarywords, summaryKeywordsRequired, 
             partKeywordsRequired, out totsc, out returnedsc);
          // The retry only happens when the text has more than mss sentences, since otherwise
          // relaxing the requirements cannot help.
@@ -215,7 +215,7 @@ namespace HQKeywordsGrabber {
                   if(tmpmspkm > mspkm) {
                      tmpmspkm--;
                   }
-                  snippet = xsum(input, summarywords, tmpmskm, tmpmspkm, out totsc,
+                  snippet = ExtractSummary(input, summarywords, tmpmskm, tmpmspkm, out totsc,
                      out returnedsc);
                   // The loop stops early only when the count strictly exceeds mss; when it merely
                   // equals mss, the keyword requirement is still lowered once more before the loop
@@ -226,11 +226,11 @@ namespace HQKeywordsGrabber {
                   if(tmpmskm > mskm) {
                      tmpmskm--;
                   }
-                  snippet = xsum(input, summarywords, tmpmskm, tmpmspkm, out totsc, out returnedsc);
+                  snippet = ExtractSummary(input, summarywords, tmpmskm, tmpmspkm, out totsc, out returnedsc);
                }
             }
          }
-         return cxo(results, limit, snippet);
+         return CreateXmlOutput(results, limit, snippet);
       }
 
       private bool isurl(string url) {
@@ -254,7 +254,7 @@ namespace HQKeywordsGrabber {
       /// a sentence for it to be considered to be returned in the summary</param>
       /// <param name="totalSentenceCount">Total sentences parset out from the input string</param>
       /// <param name="returnedSentenceCount">Sentences returned in the summary</param>
-      private string xsum(string input, ArrayList kwords, int keywordsRequired, int 
+      private string ExtractSummary(string input, ArrayList kwords, int keywordsRequired, int 
          partKeywordsRequired, out int totalSentenceCount, out int returnedSentenceCount) {
          // Decimal separators between digits are swapped for "~" so that "3.5" does not end a
          // sentence. With a culture whose separator is ",", periods are left as they are.
@@ -262,7 +262,7 @@ namespace HQKeywordsGrabber {
          string temp = "~";
          // Eliminate the dot, when it marks the decimal point in a number.
          // otherwise the sentence splitting will not work as expected.
-         string tmpinput = cds(input, txtnumsep, temp);
+         string tmpinput = ReplaceBetweenDigits(input, txtnumsep, temp);
          tmpinput = tmpinput.Replace('\r', ' ');
 
 
@@ -294,7 +294,7 @@ namespace HQKeywordsGrabber {
             if(sentence.Length > 5) {
                sc++;
                // Only look at sentences that contain more than three delimiters.
-               if(iabove(sentence) > 3) {
+               if(CountDelimiters(sentence) > 3) {
                   String firstword = sentence;
                   // Convert source string back to original text.
                   // The index-to-text mapping depends on sumx keeping the same order as the
@@ -315,7 +315,7 @@ namespace HQKeywordsGrabber {
                      // slice is taken before the check, so firstword must be at least 2 characters
                      // after trimming.
                      String temsent = firstword.Substring(2, firstword.Length / 2);
-                     if(!plm(foundsentences, temsent)) {
+                     if(!HasPartialMatch(foundsentences, temsent)) {
                         // Add to the two arraylists, and also store rank in an array with the same 
                         // number of indexes.
                         foundsentences.Add(firstword);
@@ -324,7 +324,7 @@ namespace HQKeywordsGrabber {
                      }
                   } else if(partialMatchCount > partKeywordsRequired) {
                      String temsent = firstword.Substring(2, firstword.Length / 2);
-                     if(!plm(foundsentences, temsent)) {
+                     if(!HasPartialMatch(foundsentences, temsent)) {
                         // Add to the two arraylists and also store rank.
                         foundsentences.Add(firstword);
                         intermsentences.Add(firstword);
@@ -336,8 +336,8 @@ namespace HQKeywordsGrabber {
                }
             }
          }
-         // This counts every qualifying sentence, not only the up to maxss that are returned. lk
-         // compares this value against mss.
+         // This counts every qualifying sentence, not only the up to maxss that are returned.
+         // GrabKeywords compares this value against mss.
          returnedSentenceCount = foundsentences.Count;
          totalSentenceCount = sc;
          // Go through sentences that matched and sort out the 
@@ -347,10 +347,10 @@ namespace HQKeywordsGrabber {
          ArrayList chosenIndexes = new ArrayList();
          ArrayList chosenSentences = new ArrayList();
          for(i = 1; i <= maxss; i++) {
-            // gns removes the chosen sentence from foundsentences and its weight from
+            // TakeBestSentence removes the chosen sentence from foundsentences and its weight from
             // intermSentenceWeights, so each pass picks the next best. Ties go to the earliest
             // sentence.
-            chosensent = gns(foundsentences, intermSentenceWeights);
+            chosensent = TakeBestSentence(foundsentences, intermSentenceWeights);
             if(chosensent.Length > 0) {
                chosenSentences.Add(chosensent);
                // Positions in intermsentences reflect input order, because intermsentences itself
@@ -389,7 +389,7 @@ namespace HQKeywordsGrabber {
          result = sb.ToString();
          // Restore dots in numbers to their original form. Similar to what is done at the
          // beginning of this function, but in reverse order.
-         result = cds(result, temp, txtnumsep);
+         result = ReplaceBetweenDigits(result, temp, txtnumsep);
          return result;
       }
       /// <summary>
@@ -398,7 +398,7 @@ namespace HQKeywordsGrabber {
       /// <param name="text">Input string.</param>
       /// <param name="from">Character to be replaced.</param>
       /// <param name="to">Character in the destination.</param>
-      private string cds(string text, string from, string to) {
+      private string ReplaceBetweenDigits(string text, string from, string to) {
          int i = 0;
          int k = 0;
          string chk = text;
@@ -421,7 +421,7 @@ namespace HQKeywordsGrabber {
       /// Returns and removes the entry with the strictly highest rank. sts and ranks must be
       /// parallel lists. Returns an empty string when they are empty.
       /// </summary>
-      private string gns(ArrayList sts, ArrayList ranks) {
+      private string TakeBestSentence(ArrayList sts, ArrayList ranks) {
          // Return a sentence that matched more keywords than all the others.
          string output = string.Empty;
          int chosenrank = -1;
@@ -448,7 +448,7 @@ namespace HQKeywordsGrabber {
       /// <summary>
       /// Case-insensitive substring check of the slice against sentences already chosen.
       /// </summary>
-      private bool plm(ArrayList list, string sentence) {
+      private bool HasPartialMatch(ArrayList list, string sentence) {
          // Check for partial matches of the head of a sentence. 
          // This is done because we want to eliminate sentences that contain a cut-off
          // sentence.
@@ -463,7 +463,7 @@ namespace HQKeywordsGrabber {
          return retval;
       }
 
-      private int iabove(string sentence) {
+      private int CountDelimiters(string sentence) {
          // Counts the number of delimiter characters in a sentence, so as 
          // to provide a way to select sentences by it.
          int delimcnt = 0;
@@ -471,7 +471,7 @@ namespace HQKeywordsGrabber {
          string temp = sentence.Trim();
          for(int i = 0; i < temp.Length; i++) {
             chk = temp[i];
-            if(isa(chk, spr)) {
+            if(IsInArray(chk, spr)) {
                delimcnt++;
             }
          }
@@ -502,17 +502,17 @@ namespace HQKeywordsGrabber {
                // matchPos is an index into the lowercased text while it is used on the original
                // sentence. This relies on ToLower keeping the length unchanged.
                if(matchPos == 0 && (matchPos + s.Length) < sentence.Length) {
-                  if(isa(sentence[matchPos + s.Length], spr)) {
+                  if(IsInArray(sentence[matchPos + s.Length], spr)) {
                      retval++;
                   }
                } else if(matchPos == 0 && (matchPos + s.Length) == sentence.Length) {
                   retval++;
                } else if((matchPos + s.Length) == sentence.Length) {
-                  if(isa(sentence[matchPos - 1], spr)) {
+                  if(IsInArray(sentence[matchPos - 1], spr)) {
                      retval++;
                   }
                } else {
-                  if(isa(sentence[matchPos + s.Length], spr) && isa(sentence[matchPos - 1], spr)) {
+                  if(IsInArray(sentence[matchPos + s.Length], spr) && IsInArray(sentence[matchPos - 1], spr)) {
                      retval++;
                   }
                }
@@ -522,7 +522,7 @@ namespace HQKeywordsGrabber {
          return retval;
       }
 
-      private bool isa(char c, char[] array) {
+      private bool IsInArray(char c, char[] array) {
          bool found = false;
          foreach(char c1 in array) {
             if(c == c1) {
@@ -536,7 +536,7 @@ namespace HQKeywordsGrabber {
       /// Writes the results root element: a count of all distinct n-grams, up to limit rows per
       /// table ordered by frequency, and the summary text.
       /// </summary>
-      private string cxo(DataTable[] results, int limit, string summary) {
+      private string CreateXmlOutput(DataTable[] results, int limit, string summary) {
          string out_str = string.Empty;
          // create XML document
          int len = 0;
@@ -568,7 +568,7 @@ namespace HQKeywordsGrabber {
                   k++;
                   // The table position decides the row element name: 1 gives word, 2 bigram, 3
                   // trigram.
-                  writer.WriteStartElement(gwfn(cnt));
+                  writer.WriteStartElement(GetRowElementName(cnt));
                   writer.WriteElementString("token", dr[0].ToString());
                   writer.WriteElementString("frequency", dr[1].ToString());
                   writer.WriteEndElement();
@@ -599,7 +599,7 @@ namespace HQKeywordsGrabber {
          return out_str;
       }
 
-      private string gwfn(int i) {
+      private string GetRowElementName(int i) {
          string retstr = string.Empty;
          int ii = i;
          switch(ii) {
@@ -620,7 +620,7 @@ namespace HQKeywordsGrabber {
       }
 
 
-      private bool ihe(string s) {
+      private bool IsHtmlEntity(string s) {
          // Check if a word looks like the HTML equivalent of an unprintable character.
          // Such words should not be looked at as potential keywords.
          s.Trim();
@@ -637,8 +637,8 @@ namespace HQKeywordsGrabber {
          // Avoid words with high number of digits and words that are too long or too
          // short. Also, avoid HTML entities that represent a non-printed character.
          if(word.Trim().Length > 2 && word.Trim().Length < 31 && stopWords.IndexOf(word) 
-            == -1 && !ihe(word)) {
-            int x = numberfw(word.Trim());
+            == -1 && !IsHtmlEntity(word)) {
+            int x = CountDigits(word.Trim());
             if(x < (word.Trim().Length / 2)) {
                return true;
             } else {
@@ -649,7 +649,7 @@ namespace HQKeywordsGrabber {
          }
       }
 
-      private int numberfw(string word) {
+      private int CountDigits(string word) {
          // Count number of digits in a word.
          int retVal = 0;
          char c;
@@ -668,7 +668,7 @@ namespace HQKeywordsGrabber {
       /// Linear scan for each word, so counting is quadratic in the number of distinct n-grams.
       /// Comparison is ordinal and case-sensitive.
       /// </summary>
-      private void cdr(DataTable dt, string word) {
+      private void IncrementCount(DataTable dt, string word) {
          // Raise the count of times a certain string is looked up.
          bool found = false;
          foreach(DataRow rw in dt.Rows) {
@@ -683,7 +683,7 @@ namespace HQKeywordsGrabber {
             dt.Rows.Add(new object[] { word, 1 });
          }
       }
-      private ArrayList lsw() {
+      private ArrayList LoadStopWords() {
          // List of stopwords. 
          // Stopwords differ per language.
          ArrayList v = new ArrayList();
