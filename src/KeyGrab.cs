@@ -9,74 +9,74 @@ using System.IO;
 namespace HQKeywordsGrabber {
    /// <summary>
    /// Counts single words, bigrams and trigrams in a text, returns the most frequent ones as XML,
-   /// and picks up to maxss keyword-rich sentences as a summary. The sumx list is instance state
-   /// refilled on every call, so one instance must not serve concurrent calls.
+   /// and picks up to maxSentences keyword-rich sentences as a summary. The excludedTokens list
+   /// is instance state refilled on every call, so one instance must not serve concurrent calls.
    /// </summary>
    public class KeyGrab {
       // Minimum and maximum parameters for determining which keywords and sentences to use
       // in a summary.
-      private int _mskm = 2;
+      private int _minKeywordMatches = 2;
       /// <summary>
       /// Floor for the partial-match requirement when the retry loop in GrabKeywords relaxes
       /// it; it is not lowered below 4.
       /// </summary>
-      private int _mspkm = 4;
+      private int _minPartialMatches = 4;
       /// <summary>
       /// Minimum number of summary sentences wanted before GrabKeywords retries with lower keyword
       /// requirements.
       /// </summary>
-      private int _mss = 1;
+      private int _minSentences = 1;
       /// <summary>
       /// Upper bound on the number of sentences placed in the summary.
       /// </summary>
-      private int _maxss = 3;
-      private int mskm {
+      private int _maxSentences = 3;
+      private int minKeywordMatches {
          get {
-            return this._mskm;
+            return this._minKeywordMatches;
          }
          set {
-            this._mskm = value;
+            this._minKeywordMatches = value;
          }
       }
-      private int mspkm {
+      private int minPartialMatches {
          get {
-            return this._mspkm;
+            return this._minPartialMatches;
          }
          set {
-            this._mspkm = value;
+            this._minPartialMatches = value;
          }
       }
-      private int mss {
+      private int minSentences {
          get {
-            return this._mss;
+            return this._minSentences;
          }
          set {
-            this._mss = value;
+            this._minSentences = value;
          }
       }
-      private int maxss {
+      private int maxSentences {
          get {
-            return this._maxss;
+            return this._maxSentences;
          }
          set {
-            this._maxss = value;
+            this._maxSentences = value;
          }
       }
       // Arraylist that contains urls and other tokens (array of excluded tokens) that should
       // be written to the summary as is.
-      ArrayList sumx = new ArrayList();
+      ArrayList excludedTokens = new ArrayList();
       /// <summary>
       /// Placeholder prefix for excluded tokens; the index is appended, so the first three become
       /// "tmpword0", "tmpword1" and "tmpword2". Input that already contains this text would be
       /// restored wrongly.
       /// </summary>
-      private const string exclpr = "tmpword";
+      private const string exclusionPrefix = "tmpword";
       // Array of characters that will be used to split the input string into words
-      private char[] spr ={ ' ', '.', ')', '(', '?', '!', '\n', '\r', '"', '/', '\\', 
+      private char[] wordSeparators ={ ' ', '.', ')', '(', '?', '!', '\n', '\r', '"', '/', '\\', 
 						  ',', '*', '|' };
       // Array of characters that will be used to split the input string before 
       // keywords are extracted. 
-      private char[] exclspr ={ ' ', ')', '(', '?', '!', '\n', '\r', '"' };
+      private char[] exclusionSeparators ={ ' ', ')', '(', '?', '!', '\n', '\r', '"' };
       // Array of characters that will be used to split the input string into sentences
       private char[] sentSep ={ '.', '?', '!', '\n', '|' };
 
@@ -92,7 +92,7 @@ namespace HQKeywordsGrabber {
       /// </summary>
       private string GrabKeywords(string input, int limit, int summaryKeywordsRequired, int
          partKeywordsRequired) {
-         sumx.Clear();
+         excludedTokens.Clear();
          DataTable[] results ={ new DataTable("words"), new DataTable("bigrams"), new DataTable
             ("trigrams") };
          results[0].Locale = CultureInfo.CurrentCulture;
@@ -106,10 +106,10 @@ namespace HQKeywordsGrabber {
          // This collection is used for lookup purposes. 
          // ?!.|() is parsed out so that it does not matter whether a word is at the
          // beginning or end of the sentence.
-         TokensCollection tokens = new TokensCollection(input.ToLower(), spr);
+         TokensCollection tokens = new TokensCollection(input.ToLower(), wordSeparators);
          // Split on the original casing and without '.', '/' or ',' so that URLs stay whole for
          // the exclusion list.
-         TokensCollection urlExclusions = new TokensCollection(input, exclspr);
+         TokensCollection urlExclusions = new TokensCollection(input, exclusionSeparators);
 
          // Identify urls and other strings that should be removed 
          // from the input string. 
@@ -123,9 +123,9 @@ namespace HQKeywordsGrabber {
                   // urls end with ".", which messes up keyword extraction,
                   // because they will trigger the end of a sentence. To solve this, 
                   // we lookup url with the period stripped off. 
-                  sumx.Add(str.Remove(str.Length - 1, 1));
+                  excludedTokens.Add(str.Remove(str.Length - 1, 1));
                } else {
-                  sumx.Add(str);
+                  excludedTokens.Add(str);
                }
             }
          }
@@ -135,8 +135,8 @@ namespace HQKeywordsGrabber {
          int mainCnt = -1;
          string bigword = string.Empty;
          string trigword = string.Empty;
-         string str2 = string.Empty;
-         string str3 = string.Empty;
+         string nextWord = string.Empty;
+         string wordAfterNext = string.Empty;
 
          // Look at each word and group them into n-grams    
          foreach(string word in tokens) {
@@ -153,18 +153,18 @@ namespace HQKeywordsGrabber {
                bigword = word;
                // The indexer returns an empty string past the end, so reading ahead at the last
                // two tokens does not throw. The empty string then fails isword.
-               str2 = tokens[mainCnt + 1];
+               nextWord = tokens[mainCnt + 1];
                trigword = word;
                // Split tokens can be empty, for example between ". " in the source, so an n-gram
                // is only counted when the adjacent tokens are themselves accepted words.
-               if(isword(str2, stopWords)) {
-                  bigword += " " + str2;
+               if(isword(nextWord, stopWords)) {
+                  bigword += " " + nextWord;
                   IncrementCount(results[1], bigword.Trim());
                   bigword = string.Empty;
-                  trigword += " " + str2;
-                  str3 = tokens[mainCnt + 2];
-                  if(isword(str3, stopWords)) {
-                     trigword += " " + str3;
+                  trigword += " " + nextWord;
+                  wordAfterNext = tokens[mainCnt + 2];
+                  if(isword(wordAfterNext, stopWords)) {
+                     trigword += " " + wordAfterNext;
                      IncrementCount(results[2], trigword.Trim());
                      trigword = string.Empty;
                   }
@@ -194,39 +194,41 @@ namespace HQKeywordsGrabber {
          }
 
 
-         // totsc is the total number of sentences identified in an input string. 
-         int totsc = 0;
-         // returnedsc is the number of sentences returned in the summary
-         int returnedsc = 0;
+         // totalSentences is the total number of sentences identified in an input string. 
+         int totalSentences = 0;
+         // returnedSentences is the number of sentences returned in the summary
+         int returnedSentences = 0;
          // Do the keyword lookup. If the level of abstraction produces less than the 
-         // expected number of sentences in the summary (set in mss),
+         // expected number of sentences in the summary (set in minSentences),
          // the algorithm is re-run with lower keyword requirements.
          string snippet = ExtractSummary(input, summarywords, summaryKeywordsRequired, 
-            partKeywordsRequired, out totsc, out returnedsc);
-         // The retry only happens when the text has more than mss sentences, since otherwise
-         // relaxing the requirements cannot help.
-         if(returnedsc < mss) {
-            if(totsc > mss) {
-               int tmpmskm = summaryKeywordsRequired;
-               int tmpmspkm = partKeywordsRequired;
+            partKeywordsRequired, out totalSentences, out returnedSentences);
+         // The retry only happens when the text has more than minSentences sentences, since
+         // otherwise relaxing the requirements cannot help.
+         if(returnedSentences < minSentences) {
+            if(totalSentences > minSentences) {
+               int keywordsRequired = summaryKeywordsRequired;
+               int partsRequired = partKeywordsRequired;
                // Try most keywords matches and relax on partial matches. If that does not
                // do it, relax on both. 
-               while(returnedsc < mss && (tmpmskm > mskm || tmpmspkm > mspkm)) {
-                  if(tmpmspkm > mspkm) {
-                     tmpmspkm--;
+               while(returnedSentences < minSentences && (keywordsRequired > minKeywordMatches ||
+                  partsRequired > minPartialMatches)) {
+                  if(partsRequired > minPartialMatches) {
+                     partsRequired--;
                   }
-                  snippet = ExtractSummary(input, summarywords, tmpmskm, tmpmspkm, out totsc,
-                     out returnedsc);
-                  // The loop stops early only when the count strictly exceeds mss; when it merely
-                  // equals mss, the keyword requirement is still lowered once more before the loop
-                  // condition ends it.
-                  if(returnedsc > mss) {
+                  snippet = ExtractSummary(input, summarywords, keywordsRequired, partsRequired,
+                     out totalSentences, out returnedSentences);
+                  // The loop stops early only when the count strictly exceeds minSentences; when it
+                  // merely equals minSentences, the keyword requirement is still lowered once more
+                  // before the loop condition ends it.
+                  if(returnedSentences > minSentences) {
                      break;
                   }
-                  if(tmpmskm > mskm) {
-                     tmpmskm--;
+                  if(keywordsRequired > minKeywordMatches) {
+                     keywordsRequired--;
                   }
-                  snippet = ExtractSummary(input, summarywords, tmpmskm, tmpmspkm, out totsc, out returnedsc);
+                  snippet = ExtractSummary(input, summarywords, keywordsRequired, partsRequired,
+                     out totalSentences, out returnedSentences);
                }
             }
          }
@@ -258,21 +260,21 @@ namespace HQKeywordsGrabber {
          partKeywordsRequired, out int totalSentenceCount, out int returnedSentenceCount) {
          // Decimal separators between digits are swapped for "~" so that "3.5" does not end a
          // sentence. With a culture whose separator is ",", periods are left as they are.
-         string txtnumsep = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
-         string temp = "~";
+         string decimalSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+         string standIn = "~";
          // Eliminate the dot, when it marks the decimal point in a number.
          // otherwise the sentence splitting will not work as expected.
-         string tmpinput = ReplaceBetweenDigits(input, txtnumsep, temp);
+         string tmpinput = ReplaceBetweenDigits(input, decimalSeparator, standIn);
          tmpinput = tmpinput.Replace('\r', ' ');
 
 
          // remove stuff that should not be parsed for sentences, but returned
          // as is. For example, urls.
          int i = 0;
-         foreach(string s in sumx) {
+         foreach(string s in excludedTokens) {
             // Replace substitutes every occurrence, and a short excluded token can also match
             // inside a longer one that appears later in the list.
-            tmpinput = tmpinput.Replace(s, exclpr + i.ToString());
+            tmpinput = tmpinput.Replace(s, exclusionPrefix + i.ToString());
             i++;
          }
 
@@ -284,50 +286,51 @@ namespace HQKeywordsGrabber {
          ArrayList intermsentences = new ArrayList();
          ArrayList intermSentenceWeights = new ArrayList();
          string result = string.Empty;
-         int temint = 0;
+         int matchCount = 0;
          int partialMatchCount = 0;
-         int sc = 0;
+         int sentenceCount = 0;
          // Loop over sentences. If a sentence matches minimum number of keyords, then move
          // it to the new arraylist
          foreach(string sentence in sentences) {
             // Fragments of five characters or fewer are neither counted nor considered.
             if(sentence.Length > 5) {
-               sc++;
+               sentenceCount++;
                // Only look at sentences that contain more than three delimiters.
                if(CountDelimiters(sentence) > 3) {
-                  String firstword = sentence;
+                  String fullSentence = sentence;
                   // Convert source string back to original text.
-                  // The index-to-text mapping depends on sumx keeping the same order as the
-                  // replacement loop above. Highest index first, so that restoring "tmpword1"
+                  // The index-to-text mapping depends on excludedTokens keeping the same order as
+                  // the replacement loop above. Highest index first, so that restoring "tmpword1"
                   // does not cut into "tmpword10".
-                  for(i = sumx.Count - 1; i >= 0; i--) {
-                     if(sentence.IndexOf(exclpr + i.ToString()) != -1) {
-                        firstword = firstword.Replace(exclpr + i.ToString(), sumx[i].ToString());
+                  for(i = excludedTokens.Count - 1; i >= 0; i--) {
+                     if(sentence.IndexOf(exclusionPrefix + i.ToString()) != -1) {
+                        fullSentence = fullSentence.Replace(exclusionPrefix + i.ToString(),
+                           excludedTokens[i].ToString());
                      }
                   }
-                  firstword = firstword.Trim();
-                  temint = countmatches(firstword, kwords, out partialMatchCount);
+                  fullSentence = fullSentence.Trim();
+                  matchCount = countmatches(fullSentence, kwords, out partialMatchCount);
                   // Strictly greater: with keywordsRequired 2, a sentence needs at least 3
                   // whole-word keyword hits.
-                  if(temint > keywordsRequired) {
+                  if(matchCount > keywordsRequired) {
                      // A middle slice of the sentence is used to drop near duplicates already
                      // taken. For a 20-character sentence this is characters 2 through 11. The
-                     // slice is taken before the check, so firstword must be at least 2 characters
-                     // after trimming.
-                     String temsent = firstword.Substring(2, firstword.Length / 2);
-                     if(!HasPartialMatch(foundsentences, temsent)) {
+                     // slice is taken before the check, so fullSentence must be at least 2
+                     // characters after trimming.
+                     String slice = fullSentence.Substring(2, fullSentence.Length / 2);
+                     if(!HasPartialMatch(foundsentences, slice)) {
                         // Add to the two arraylists, and also store rank in an array with the same 
                         // number of indexes.
-                        foundsentences.Add(firstword);
-                        intermsentences.Add(firstword);
-                        intermSentenceWeights.Add(temint);
+                        foundsentences.Add(fullSentence);
+                        intermsentences.Add(fullSentence);
+                        intermSentenceWeights.Add(matchCount);
                      }
                   } else if(partialMatchCount > partKeywordsRequired) {
-                     String temsent = firstword.Substring(2, firstword.Length / 2);
-                     if(!HasPartialMatch(foundsentences, temsent)) {
+                     String slice = fullSentence.Substring(2, fullSentence.Length / 2);
+                     if(!HasPartialMatch(foundsentences, slice)) {
                         // Add to the two arraylists and also store rank.
-                        foundsentences.Add(firstword);
-                        intermsentences.Add(firstword);
+                        foundsentences.Add(fullSentence);
+                        intermsentences.Add(fullSentence);
                         // Sentences admitted only on partial hits rank at half weight: 7 partial
                         // hits give a weight of 3.
                         intermSentenceWeights.Add(partialMatchCount / 2);
@@ -336,17 +339,17 @@ namespace HQKeywordsGrabber {
                }
             }
          }
-         // This counts every qualifying sentence, not only the up to maxss that are returned.
-         // GrabKeywords compares this value against mss.
+         // This counts every qualifying sentence, not only the up to maxSentences that are
+         // returned. GrabKeywords compares this value against minSentences.
          returnedSentenceCount = foundsentences.Count;
-         totalSentenceCount = sc;
+         totalSentenceCount = sentenceCount;
          // Go through sentences that matched and sort out the 
          // best ones.
          string chosensent = string.Empty;
          ArrayList intermIndexes = new ArrayList();
          ArrayList chosenIndexes = new ArrayList();
          ArrayList chosenSentences = new ArrayList();
-         for(i = 1; i <= maxss; i++) {
+         for(i = 1; i <= maxSentences; i++) {
             // TakeBestSentence removes the chosen sentence from foundsentences and its weight from
             // intermSentenceWeights, so each pass picks the next best. Ties go to the earliest
             // sentence.
@@ -389,7 +392,7 @@ namespace HQKeywordsGrabber {
          result = sb.ToString();
          // Restore dots in numbers to their original form. Similar to what is done at the
          // beginning of this function, but in reverse order.
-         result = ReplaceBetweenDigits(result, temp, txtnumsep);
+         result = ReplaceBetweenDigits(result, standIn, decimalSeparator);
          return result;
       }
       /// <summary>
@@ -471,7 +474,7 @@ namespace HQKeywordsGrabber {
          string temp = sentence.Trim();
          for(int i = 0; i < temp.Length; i++) {
             chk = temp[i];
-            if(IsInArray(chk, spr)) {
+            if(IsInArray(chk, wordSeparators)) {
                delimcnt++;
             }
          }
@@ -497,22 +500,23 @@ namespace HQKeywordsGrabber {
             // word, since it sits at the value of its index for up to 7 characters.
             // "State" does not match at all, because our position established by matching 
             // "service" was at zero. So we have to make sure that what precedes or trails
-            // must be a delimiter. Our array of valid delimiters is stored in array spr
+            // must be a delimiter. Our array of valid delimiters is stored in array wordSeparators
             if(matchPos != -1) {
                // matchPos is an index into the lowercased text while it is used on the original
                // sentence. This relies on ToLower keeping the length unchanged.
                if(matchPos == 0 && (matchPos + s.Length) < sentence.Length) {
-                  if(IsInArray(sentence[matchPos + s.Length], spr)) {
+                  if(IsInArray(sentence[matchPos + s.Length], wordSeparators)) {
                      retval++;
                   }
                } else if(matchPos == 0 && (matchPos + s.Length) == sentence.Length) {
                   retval++;
                } else if((matchPos + s.Length) == sentence.Length) {
-                  if(IsInArray(sentence[matchPos - 1], spr)) {
+                  if(IsInArray(sentence[matchPos - 1], wordSeparators)) {
                      retval++;
                   }
                } else {
-                  if(IsInArray(sentence[matchPos + s.Length], spr) && IsInArray(sentence[matchPos - 1], spr)) {
+                  if(IsInArray(sentence[matchPos + s.Length], wordSeparators) &&
+                     IsInArray(sentence[matchPos - 1], wordSeparators)) {
                      retval++;
                   }
                }
