@@ -377,7 +377,7 @@ namespace HQKeywordsGrabber {
          // in their original order. Each sentence is followed by a "." whatever its original
          // terminator was.
          while(intermIndexes.Count > 0) {
-            indx = Convert.ToInt32(intermIndexes[0].ToString());
+            indx = (int)intermIndexes[0];
             foreach(int j in intermIndexes) {
                if(indx > j) {
                   indx = j;
@@ -404,20 +404,19 @@ namespace HQKeywordsGrabber {
       private string ReplaceBetweenDigits(string text, string from, string to) {
          int i = 0;
          int k = 0;
-         string chk = text;
-         i = chk.IndexOf(from);
+         i = text.IndexOf(from);
          while(i != -1) {
             k = i + 1;
             // Make sure that the period is inbetween two numbers.
-            if((i > 0 && i < (chk.Length - 1)) && (Char.IsDigit(chk[i - 1]) && Char.IsDigit(chk[i + 1]))) {
-               chk = chk.Remove(i, from.Length);
-               chk = chk.Insert(i, to);
+            if((i > 0 && i < (text.Length - 1)) && (Char.IsDigit(text[i - 1]) && Char.IsDigit(text[i + 1]))) {
+               text = text.Remove(i, from.Length);
+               text = text.Insert(i, to);
             }
             // The search resumes after the match, so an inserted "to" that itself contains "from"
             // is not scanned again.
-            i = chk.IndexOf(from, k);
+            i = text.IndexOf(from, k);
          }
-         return chk;
+         return text;
       }
 
       /// <summary>
@@ -605,19 +604,18 @@ namespace HQKeywordsGrabber {
 
       private string GetRowElementName(int i) {
          string retstr = string.Empty;
-         int ii = i;
-         switch(ii) {
+         switch(i) {
             case 1:
-               retstr = ("word");
+               retstr = "word";
                break;
             case 2:
-               retstr = ("bigram");
+               retstr = "bigram";
                break;
             case 3:
-               retstr = ("trigram");
+               retstr = "trigram";
                break;
             default:
-               retstr = ("ngram");
+               retstr = "ngram";
                break;
          }
          return retstr;
@@ -657,11 +655,10 @@ namespace HQKeywordsGrabber {
          // Count number of digits in a word.
          int retVal = 0;
          char c;
-         string temp = word;
-         for(int i = 0; i < temp.Length; i++) {
-            c = temp[i];
+         for(int i = 0; i < word.Length; i++) {
+            c = word[i];
             // Counts only the ASCII digits '0' to '9'.
-            if(c >= 48 && c <= 57) {
+            if(c >= '0' && c <= '9') {
                retVal++;
             }
          }
@@ -677,8 +674,7 @@ namespace HQKeywordsGrabber {
          bool found = false;
          foreach(DataRow rw in dt.Rows) {
             if(rw[0].ToString() == word) {
-               rw[1] = Convert.ToInt32(rw[1], CultureInfo.CurrentCulture.NumberFormat) + 
-                  1;
+               rw[1] = (int)rw[1] + 1;
                found = true;
                break;
             }
