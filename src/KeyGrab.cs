@@ -369,24 +369,24 @@ namespace HQKeywordsGrabber {
 
 
          // Sort by preserving input order, otherwise summary is rather difficult to read
-         int indx = 0;
-         int intIndex = -1;
-         int kk = -1;
+         int lowestIndex = 0;
+         int chosenPosition = -1;
+         int intermPosition = -1;
          StringBuilder sb = new StringBuilder();
          // Repeatedly take the smallest remaining index so that the chosen sentences are emitted
          // in their original order. Each sentence is followed by a "." whatever its original
          // terminator was.
          while(intermIndexes.Count > 0) {
-            indx = (int)intermIndexes[0];
+            lowestIndex = (int)intermIndexes[0];
             foreach(int j in intermIndexes) {
-               if(indx > j) {
-                  indx = j;
+               if(lowestIndex > j) {
+                  lowestIndex = j;
                }
             }
-            intIndex = chosenIndexes.IndexOf(indx);
-            kk = intermIndexes.IndexOf(indx);
-            intermIndexes.RemoveAt(kk);
-            sb.Append(chosenSentences[intIndex].ToString());
+            chosenPosition = chosenIndexes.IndexOf(lowestIndex);
+            intermPosition = intermIndexes.IndexOf(lowestIndex);
+            intermIndexes.RemoveAt(intermPosition);
+            sb.Append(chosenSentences[chosenPosition].ToString());
             sb.Append(".");
          }
          result = sb.ToString();
